@@ -1,3 +1,5 @@
+using KsProperties = ICSharpCode.Core.Properties;
+
 namespace TelnoRio
 {
     /// <summary>

@@ -87,19 +87,19 @@ namespace TelnoRio
         void InitControl()
         {
 
-            Text = KR.Get("Set NC Function");
+            Text = IR.Get("Set NC Function");
 
-            groupBoxSet.Text = KR.Get("Set Instruction");
-            groupBoxSync.Text = KR.Get("Set Synchronization");
+            groupBoxSet.Text = IR.Get("Set Instruction");
+            groupBoxSync.Text = IR.Get("Set Synchronization");
 
-            lblOpenHD.Text = KR.Get("Open in Hor. Dir.");
-            lblOpenVD.Text = KR.Get("Open in Vert. Dir.");
-            lblStopHD.Text = KR.Get("Stop in Hor. Dir.");
-            lblStopVD.Text = KR.Get("Stop in Vert. Dir.");
+            lblOpenHD.Text = IR.Get("Open in Hor. Dir.");
+            lblOpenVD.Text = IR.Get("Open in Vert. Dir.");
+            lblStopHD.Text = IR.Get("Stop in Hor. Dir.");
+            lblStopVD.Text = IR.Get("Stop in Vert. Dir.");
 
-            btnOK.Text = KR.Get("OK");
-            btnReset.Text = KR.Get("Reset");
-            btnCancel.Text = KR.Get("Cancel");
+            btnOK.Text = IR.Get("OK");
+            btnReset.Text = IR.Get("Reset");
+            btnCancel.Text = IR.Get("Cancel");
 
             int i = 1;
             // Only the first seven entries are shown, in the table's enumeration order; the rest

@@ -21,9 +21,6 @@ namespace TelnoRio
     using System.Windows;
     using System.Windows.Media;
     using ICSharpCode.AvalonEdit;
-    using ICSharpCode.AvalonEdit.Document;
-    using ICSharpCode.AvalonEdit.Highlighting;
-    using ICSharpCode.AvalonEdit.Highlighting.Xshd;
     using System.Windows.Input;
     using FindReplace;
     using ICSharpCode.TextEditor;
@@ -90,7 +87,7 @@ namespace TelnoRio
 
         public TelnoRioView ()
         {
-            MsgBox.Show (KR.Get ("Initialize"), Msg.Status);
+            MsgBox.Show (IR.Get ("Initialize"), Msg.Status);
         }
 
         public TelnoRioView (OpenedFile file) : this()
@@ -448,7 +445,7 @@ namespace TelnoRio
             try {
 
                 Control.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                MsgBox.Show (KR.Get ("Running..."), Msg.Status);
+                MsgBox.Show (IR.Get ("Running..."), Msg.Status);
                 initUml ();
 
                 // The default path is Dir joined with the localized untitled name, a dot and the
@@ -459,7 +456,7 @@ namespace TelnoRio
                 // The fresh project starts clean even though initUml added a diagram.
                 PrimaryFile.IsDirty = false;
 
-                MsgBox.Show (KR.Get ("Ready"), Msg.Status);
+                MsgBox.Show (IR.Get ("Ready"), Msg.Status);
             } catch (Exception ex) {
                 MsgBox.Show (ex.Message, Msg.Error);
             } finally {
@@ -479,7 +476,7 @@ namespace TelnoRio
                 // The progress flash and the Ready status always run, whether the open succeeded
                 // or not.
                 TelnoRioService.FlashProgressBar ();
-                MsgBox.Show (KR.Get ("Ready"), Msg.Status);
+                MsgBox.Show (IR.Get ("Ready"), Msg.Status);
             }
         }
 
@@ -517,7 +514,7 @@ namespace TelnoRio
                 MsgBox.Show (ex.Message, Msg.Error);
             } finally {
                 TelnoRioService.FlashProgressBar ();
-                MsgBox.Show (KR.Get ("Ready"), Msg.Status);
+                MsgBox.Show (IR.Get ("Ready"), Msg.Status);
             }
         }
 
@@ -690,7 +687,7 @@ namespace TelnoRio
             // The message is translated through KR, then sent to the log and the status bar. Every
             // exception is swallowed so logging never fails the caller.
             try {
-                s = KR.Get (s);
+                s = IR.Get (s);
                 
                 MsgBox.Show (s, Msg.Log);
                 MsgBox.Show (s, Msg.Status);
