@@ -1,6 +1,6 @@
 // The start: plays the host workbench's part and no more. It makes the stand-in workbench,
-// registers the add-in's property pad, opens a TelnoRioView and builds the top menu, each item
-// calling the add-in's own code.
+// registers the add-in's property pad, opens a TelnoRioView and builds the top menu and toolbar,
+// each item calling the add-in's own code.
 using System;
 using System.Windows.Forms;
 using ICSharpCode.SharpDevelop;
@@ -53,6 +53,9 @@ namespace TelnoRio.Example
                 Menu("Help",
                     Item("About", new AboutTelnoRio().Run)),
             });
+            workbench.ToolBar.Items.Add("New", null, delegate { view.NewFile(); });
+            workbench.ToolBar.Items.Add("Open", null, delegate { OpenFile(view); });
+            workbench.ToolBar.Items.Add("Save", null, delegate { view.SaveFile(); });
 
             if (path == null)
                 view.NewFile();

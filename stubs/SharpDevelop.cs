@@ -11,6 +11,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 [assembly: CLSCompliant(true)]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("TelnoRio.Tests")]
 
 namespace ICSharpCode.Core
 {
@@ -207,6 +208,7 @@ namespace ICSharpCode.SharpDevelop.Gui
         public readonly ToolStripProgressBar ProgressBar = new ToolStripProgressBar { Visible = false };
 
         public readonly MenuStrip TopMenu = new MenuStrip();
+        public readonly ToolStrip ToolBar = new ToolStrip();
         public readonly SdiWorkbenchLayout WorkbenchLayout = new SdiWorkbenchLayout();
 
         public DefaultWorkbench()
@@ -216,6 +218,7 @@ namespace ICSharpCode.SharpDevelop.Gui
             split.SplitterDistance = 700;
             StatusStrip statusStrip = new StatusStrip();
             statusStrip.Items.AddRange(new ToolStripItem[] { StatusLabel, ProgressBar });
+            WorkbenchLayout.ToolStripPanel.Controls.Add(ToolBar);
             Controls.Add(split);
             Controls.Add(WorkbenchLayout.ToolStripPanel);
             Controls.Add(TopMenu);

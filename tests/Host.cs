@@ -1,11 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using ICSharpCode.Core;
 using ICSharpCode.SharpDevelop.Gui;
+using NClass.Core;
+using NClass.DiagramEditor;
+using NClass.DiagramEditor.ClassDiagram;
+using NClass.GUI;
 using TelnoRio;
 using TelnoRio.Example;
 
@@ -53,6 +58,30 @@ namespace TelnoRio.Tests
             ToolStripMenuItem top = Workbench.TopMenu.Items.OfType<ToolStripMenuItem>().First(m => m.Text == menu);
             top.DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Text == item).PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>Clicks an item of the top menu itself, say the diagram's "New class".</summary>
+        public static void Click(string item)
+        {
+            Workbench.TopMenu.Items.OfType<ToolStripMenuItem>().First(m => m.Text == item).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static Diagram ActiveDiagram()
+        {
+            return Workspace.Default.ActiveProject.Items.OfType<Diagram>().Single();
+        }
+
+        public static Canvas Canvas(TelnoRioView view)
+        {
+            return view.Control.Controls.OfType<TabbedWindow>().Last().Canvas;
+        }
+
+        /// <summary>Presses the mouse on the canvas as a user would.</summary>
+        public static void MouseDown(Canvas canvas, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
         }
 
         /// <summary>Once a modal form of type T shows, hands it to the action, which closes it.</summary>
