@@ -198,6 +198,18 @@ namespace ICSharpCode.SharpDevelop.Gui
     public class SdiWorkbenchLayout
     {
         public readonly ToolStripPanel ToolStripPanel = new ToolStripPanel { Dock = DockStyle.Top };
+
+        public SdiWorkbenchLayout()
+        {
+            // The strips stand side by side in the order of the panel's controls.
+            ToolStripPanel.ControlAdded += delegate {
+                int x = 0;
+                foreach (Control strip in ToolStripPanel.Controls) {
+                    strip.Location = new System.Drawing.Point(x, 0);
+                    x += strip.PreferredSize.Width;
+                }
+            };
+        }
     }
 
     public class DefaultWorkbench : Form
@@ -241,6 +253,13 @@ namespace ICSharpCode.SharpDevelop.Gui
         {
             pads.Add(pad);
             split.Panel2.Controls.Add(pad.PadContent.Control);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && ActiveViewContent != null)
+                ActiveViewContent.Dispose();
+            base.Dispose(disposing);
         }
 
         public PadDescriptor GetPad(Type padType)

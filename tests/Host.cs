@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -26,28 +27,59 @@ namespace TelnoRio.Tests
 
         public static DefaultWorkbench Workbench { get { return WorkbenchSingleton.Workbench; } }
 
+        /// <summary>What failed in a dialog while the test ran.</summary>
+        static Exception error;
+
+        /// <summary>The test's dialog watchers, stopped when it ends.</summary>
+        static readonly List<System.Windows.Forms.Timer> watchers = new List<System.Windows.Forms.Timer>();
+
+        /// <summary>The example's start, shown, then the body.</summary>
         public static void Run(Action<TelnoRioView> body, string path = null)
         {
-            Exception error = null;
-            Thread thread = new Thread(() => {
-                Messages.Clear();
-                MessageService.Show = (message, icon) => Messages.Add(icon + ": " + message);
-                try {
-                    TelnoRioView view = Program.Start(path);
-                    Workbench.Show();
-                    Application.DoEvents();
-                    body(view);
-                } catch (Exception e) {
-                    error = e;
-                } finally {
-                    if (Workbench != null)
-                        Workbench.Dispose();
-                    WorkbenchSingleton.Workbench = null;
-                }
+            OnUiThread(() => {
+                TelnoRioView view = Program.Start(path);
+                Workbench.Show();
+                Application.DoEvents();
+                body(view);
             });
+        }
+
+        /// <summary>Every test's windows live on this one thread, as in a running program.</summary>
+        static readonly BlockingCollection<Action> uiWork = new BlockingCollection<Action>();
+
+        static Host()
+        {
+            Thread thread = new Thread(() => {
+                foreach (Action work in uiWork.GetConsumingEnumerable())
+                    work();
+            });
+            thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            thread.Join();
+        }
+
+        public static void OnUiThread(Action body)
+        {
+            error = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim()) {
+                uiWork.Add(() => {
+                    Messages.Clear();
+                    MessageService.Show = (message, icon) => Messages.Add(icon + ": " + message);
+                    try {
+                        body();
+                    } catch (Exception e) {
+                        error = error ?? e;
+                    } finally {
+                        watchers.ForEach(watcher => watcher.Dispose());
+                        watchers.Clear();
+                        if (Workbench != null)
+                            Workbench.Dispose();
+                        WorkbenchSingleton.Workbench = null;
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
@@ -77,22 +109,38 @@ namespace TelnoRio.Tests
             return view.Control.Controls.OfType<TabbedWindow>().Last().Canvas;
         }
 
-        /// <summary>Presses the mouse on the canvas as a user would.</summary>
-        public static void MouseDown(Canvas canvas, int x, int y)
+        /// <summary>Raises a control's event as a user's click would, say "OnMouseDown".</summary>
+        public static void Raise(Control control, string method, EventArgs e)
         {
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
 
-        /// <summary>Once a modal form of type T shows, hands it to the action, which closes it.</summary>
-        public static void WhenShown<T>(Action<T> action) where T : Form
+        /// <summary>
+        /// Once a modal form of type T (and of the kind asked for) shows, hands it to the action,
+        /// which closes it. A failure in the action, or a form still open a second later, closes it
+        /// and fails the test.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> action, Func<T, bool> which = null) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            watchers.Add(timer);
+            T form = null;
+            int ticks = 0;
             timer.Tick += delegate {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
-                if (form != null) {
+                if (form == null) {
+                    form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && (which == null || which(f)));
+                    if (form != null) {
+                        try {
+                            action(form);
+                        } catch (Exception e) {
+                            error = e;
+                        }
+                    }
+                } else if (form.IsDisposed || !form.Visible) {
                     timer.Dispose();
-                    action(form);
+                } else if (++ticks == 20) {
+                    error = error ?? new InvalidOperationException(typeof(T).Name + " stayed open");
+                    form.Close();
                 }
             };
             timer.Start();

@@ -168,7 +168,7 @@ namespace TelnoRio.Tests
                 Host.Click("Edit", "Select All");
                 Assert.Same(diagram.Shapes[0], grid.SelectedObject);
 
-                Host.MouseDown(Host.Canvas(view), 5, 5);
+                Host.Raise(Host.Canvas(view), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Assert.Same(diagram, grid.SelectedObject);
             });
         }
@@ -180,7 +180,7 @@ namespace TelnoRio.Tests
             File.WriteAllText(path, "<Project name='P'><Diagram name='D'><Shape name='A' x='10' y='10' /></Diagram></Project>");
             Host.Run(view => {
                 Canvas canvas = Host.Canvas(view);
-                Host.MouseDown(canvas, 20, 20);
+                Host.Raise(canvas, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
                 Assert.Same(canvas.Document, TelnoRioService.GetKsPropertyPad().PropertyGrid.SelectedObject);
                 Assert.Equal("D", ((Diagram)canvas.Document).Name);
             }, path);
@@ -227,6 +227,8 @@ namespace TelnoRio.Tests
         {
             Host.Run(view => {
                 bool previewed = false;
+                // Mono's preview tells that no printer is installed, where it paints before closing.
+                Host.WhenShown<Form>(box => box.Close(), form => form.GetType().Name == "MessageBoxForm");
                 Host.WhenShown<PrintPreviewDialog>(dialog => {
                     previewed = dialog.Document != null;
                     dialog.Close();
