@@ -45,6 +45,14 @@ namespace TelnoRio.Tests
         {
             string path = TempPath();
             Host.Run(view => {
+                // Save on a project with no path asks for one; cancelled, nothing changes.
+                string untitled = view.Filename;
+                Host.WhenShown<Form>(dialog => dialog.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick());
+                Host.Click("File", "Save");
+                Assert.Equal(untitled, view.Filename);
+                Assert.DoesNotContain(path, FileService.RecentOpen.RecentFiles);
+                Assert.Empty(Host.Messages);
+
                 Host.Click("New class");
                 Host.WhenShown<Form>(dialog => {
                     dialog.Controls.OfType<ComboBox>().Single(c => c.Text == "Untitled").Text = path;
@@ -55,7 +63,10 @@ namespace TelnoRio.Tests
                 Assert.Equal(path, view.Filename);
                 Assert.Equal(path, FileService.RecentOpen.RecentFiles[0]);
             });
+            FileService.RecentOpen.RecentFiles.Clear();
             Host.Run(view => {
+                Assert.Equal(path, FileService.RecentOpen.RecentFiles[0]);
+                Assert.Same(Host.ActiveDiagram(), Host.Canvas(view).Document);
                 Assert.Single(Host.ActiveDiagram().Shapes);
                 Host.Click("New class");
                 Host.Click("File", "Save");
