@@ -343,7 +343,7 @@ namespace NClass.DiagramEditor.ClassDiagram
 
         internal Shape AddShape()
         {
-            Shape shape = new Shape(this) { Name = "Class" + (Shapes.Count + 1), X = 20 + 30 * Shapes.Count, Y = 20 + 30 * Shapes.Count };
+            Shape shape = new Shape(this) { Name = "Class" + (Shapes.Count + 1), X = 20 + 150 * (Shapes.Count % 4), Y = 20 + 80 * (Shapes.Count / 4) };
             Shapes.Add(shape);
             Select(new[] { shape });
             return shape;
