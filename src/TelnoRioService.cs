@@ -18,7 +18,6 @@ namespace TelnoRio
         public static void FlashProgressBar()
         {
             StatusBarService.ShowProgress();
-            System.Windows.Forms.Application.DoEvents();
             StatusBarService.HideProgress();
         }
 

@@ -283,6 +283,7 @@ namespace ICSharpCode.SharpDevelop.Gui
         public static void ShowProgress()
         {
             WorkbenchSingleton.Workbench.ProgressBar.Visible = true;
+            WorkbenchSingleton.Workbench.ProgressBar.Owner.Refresh();
         }
 
         public static void HideProgress()
