@@ -579,8 +579,6 @@ namespace NClass.GUI
 
     public class DocumentManager
     {
-        readonly List<IDocument> documents = new List<IDocument>();
-
         public event EventHandler ActiveDocumentChanged;
 
         public IDocument ActiveDocument { get; private set; }
@@ -588,8 +586,6 @@ namespace NClass.GUI
 
         public void AddOrActivate(IDocument document)
         {
-            if (!documents.Contains(document))
-                documents.Add(document);
             ActiveDocument = document;
             if (ActiveDocumentChanged != null)
                 ActiveDocumentChanged(this, EventArgs.Empty);

@@ -19,7 +19,7 @@ using TelnoRio.Example;
 
 namespace TelnoRio.Tests
 {
-    /// <summary>Runs a test inside the example's workbench, on a UI thread of its own.</summary>
+    /// <summary>Runs a test inside the example's workbench, on the tests' one UI thread.</summary>
     static class Host
     {
         /// <summary>What went to the message service while the test ran, for each icon.</summary>
