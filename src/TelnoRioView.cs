@@ -117,10 +117,12 @@ namespace TelnoRio
                 if (uiLang != null)
                     Strings.Culture = uiLang.Culture;
 
-                tabbedWindow = new TabbedWindow ();
-                tabbedWindow.Dock = System.Windows.Forms.DockStyle.Fill;
-                tabbedWindow.DocumentManager = null;
-                tabbedWindow.DocumentManager = docManager;
+                if (tabbedWindow == null) {
+                    tabbedWindow = new TabbedWindow ();
+                    tabbedWindow.Dock = System.Windows.Forms.DockStyle.Fill;
+                    tabbedWindow.DocumentManager = null;
+                    tabbedWindow.DocumentManager = docManager;
+                }
 
                 project = Workspace.Default.AddEmptyProject ();
                 Workspace.Default.ActiveProject = project;

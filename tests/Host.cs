@@ -106,7 +106,7 @@ namespace TelnoRio.Tests
 
         public static Canvas Canvas(TelnoRioView view)
         {
-            return view.Control.Controls.OfType<TabbedWindow>().Last().Canvas;
+            return view.Control.Controls.OfType<TabbedWindow>().Single().Canvas;
         }
 
         /// <summary>Raises a control's event as a user's click would, say "OnMouseDown".</summary>

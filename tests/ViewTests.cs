@@ -140,6 +140,19 @@ namespace TelnoRio.Tests
         }
 
         [Fact]
+        public void ZoomAfterASecondNewActsOnTheCanvasOnScreen()
+        {
+            // The start made the first diagram; this New is the second and keeps the one window.
+            Host.Run(view => {
+                Host.Click("File", "New");
+                Canvas canvas = Host.Canvas(view);
+                float start = canvas.Zoom;
+                Host.Click("View", "Zoom In");
+                Assert.True(canvas.Zoom > start);
+            });
+        }
+
+        [Fact]
         public void ZoomInOutAndToFit()
         {
             Host.Run(view => {
