@@ -686,7 +686,7 @@ namespace TelnoRio
 		/// </summary>
 		public void Log (string s)
 		{
-            // The message is translated through KR, then sent to the log and the status bar. Every
+            // The message is translated through IR, then sent to the log and the status bar. Every
             // exception is swallowed so logging never fails the caller.
             try {
                 s = IR.Get (s);
