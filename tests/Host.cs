@@ -146,6 +146,15 @@ namespace TelnoRio.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// A file dialog once its folder is listed: Mono lists it on a worker thread, which ends
+        /// the whole run if the dialog has closed before the list arrives.
+        /// </summary>
+        public static bool FolderListed(Form dialog)
+        {
+            return dialog.Controls.OfType<ListView>().Any(list => list.Items.Count > 0);
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();

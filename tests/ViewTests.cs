@@ -47,7 +47,7 @@ namespace TelnoRio.Tests
             Host.Run(view => {
                 // Save on a project with no path asks for one; cancelled, nothing changes.
                 string untitled = view.Filename;
-                Host.WhenShown<Form>(dialog => dialog.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick());
+                Host.WhenShown<Form>(dialog => dialog.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick(), Host.FolderListed);
                 Host.Click("File", "Save");
                 Assert.Equal(untitled, view.Filename);
                 Assert.DoesNotContain(path, FileService.RecentOpen.RecentFiles);
@@ -57,7 +57,7 @@ namespace TelnoRio.Tests
                 Host.WhenShown<Form>(dialog => {
                     dialog.Controls.OfType<ComboBox>().Single(c => c.Text == "Untitled").Text = path;
                     dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                });
+                }, Host.FolderListed);
                 Host.Click("File", "Save As...");
 
                 Assert.Equal(path, view.Filename);
