@@ -140,19 +140,6 @@ namespace TelnoRio.Tests
         }
 
         [Fact]
-        public void ZoomAfterASecondNewActsOnTheCanvasOnScreen()
-        {
-            // The start made the first diagram; this New is the second and keeps the one window.
-            Host.Run(view => {
-                Host.Click("File", "New");
-                Canvas canvas = Host.Canvas(view);
-                float start = canvas.Zoom;
-                Host.Click("View", "Zoom In");
-                Assert.True(canvas.Zoom > start);
-            });
-        }
-
-        [Fact]
         public void ZoomInOutAndToFit()
         {
             Host.Run(view => {
@@ -172,6 +159,12 @@ namespace TelnoRio.Tests
                     Assert.InRange((shape.X + Shape.Width) * canvas.Zoom, 0, canvas.ClientSize.Width + 0.5);
                     Assert.InRange((shape.Y + Shape.Height) * canvas.Zoom, 0, canvas.ClientSize.Height + 0.5);
                 }
+
+                // The start made the first diagram; a second New keeps the one window, which zoom acts on.
+                Host.Click("File", "New");
+                float fitted = canvas.Zoom;
+                Host.Click("View", "Zoom In");
+                Assert.True(Host.Canvas(view).Zoom > fitted);
             });
         }
 
