@@ -172,13 +172,13 @@ namespace TelnoRio
         }
 
        /// <summary>
-       /// The field starts as true, but DefaultValue says false, so a fresh instance shows AutoSave
-       /// in bold as changed, and Reset in the grid turns it off.
+       /// The field and DefaultValue agree on true, so a fresh instance shows AutoSave as not
+       /// changed, and Reset in the grid turns it back on.
        /// </summary>
        [Category("全局设置")]
        [DisplayName("自动存盘")]
        [Description("自动存盘")] 
-       [DefaultValue(false)]
+       [DefaultValue(true)]
        public bool AutoSave
        {
            get { return autoSave; }

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using TelnoRio;
@@ -75,6 +76,11 @@ namespace TelnoRio.Tests
                     Assert.Equal(";", settings.GetType().GetProperty("Separator").GetValue(settings));
                 }
             }
+
+            // Reset in the grid turns a cleared AutoSave back on, the value it starts with.
+            OptionsSettingsChinese chinese = new OptionsSettingsChinese { AutoSave = false };
+            TypeDescriptor.GetProperties(chinese)["AutoSave"].ResetValue(chinese);
+            Assert.True(chinese.AutoSave);
         }
     }
 }
