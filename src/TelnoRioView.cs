@@ -72,9 +72,10 @@ namespace TelnoRio
 
         public override void Dispose ()
         {
-            // Diagram settings are persisted before the components and panel are disposed.
+            // Diagram and application settings are persisted before the components and panel are
+            // disposed.
             NClass.DiagramEditor.Settings.Default.Save ();
-            NClass.DiagramEditor.Settings.Default.Save ();
+            NClass.GUI.Settings.Default.Save ();
 
             if (_components != null) {
                 _components.Dispose ();

@@ -523,10 +523,19 @@ namespace NClass.GUI
     {
         public static readonly Settings Default = new Settings();
 
+        readonly string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "NClass", "settings.xml");
+
+        /// <summary>The settings last saved, or the first start's.</summary>
         public Settings()
         {
             UILanguage = "default";
             CallUpgrade = true;
+            if (File.Exists(path)) {
+                XElement saved = XElement.Load(path);
+                CallUpgrade = (bool)saved.Attribute("CallUpgrade");
+                OpenedProjects = LoadCollection(saved.Element("OpenedProjects"));
+                RecentFiles = LoadCollection(saved.Element("RecentFiles"));
+            }
         }
 
         public string UILanguage { get; set; }
@@ -536,6 +545,27 @@ namespace NClass.GUI
 
         /// <summary>Takes over an earlier version's settings; the stand-in has no earlier version.</summary>
         public void Upgrade() { }
+
+        public void Save()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            new XElement("Settings", new XAttribute("CallUpgrade", CallUpgrade),
+                SaveCollection("OpenedProjects", OpenedProjects), SaveCollection("RecentFiles", RecentFiles)).Save(path);
+        }
+
+        static StringCollection LoadCollection(XElement element)
+        {
+            if (element == null)
+                return null;
+            StringCollection collection = new StringCollection();
+            collection.AddRange(element.Elements("Item").Select(item => item.Value).ToArray());
+            return collection;
+        }
+
+        static XElement SaveCollection(string name, StringCollection collection)
+        {
+            return collection == null ? null : new XElement(name, collection.Cast<string>().Select(item => new XElement("Item", item)));
+        }
 
         public Language GetDefaultLanguage() { return Language.CSharp; }
     }

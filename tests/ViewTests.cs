@@ -111,6 +111,18 @@ namespace TelnoRio.Tests
         }
 
         [Fact]
+        public void ClosingTheViewSavesTheApplicationSettings()
+        {
+            string marker = TempPath();
+            Host.Run(view => NClass.GUI.Settings.Default.RecentFiles.Add(marker));
+
+            NClass.GUI.Settings saved = new NClass.GUI.Settings();
+            NClass.GUI.Settings.Default.RecentFiles.Remove(marker);
+            Assert.False(saved.CallUpgrade);
+            Assert.Contains(marker, saved.RecentFiles.Cast<string>());
+        }
+
+        [Fact]
         public void CopyPasteDeleteAndCutActOnTheSelection()
         {
             Host.Run(view => {
