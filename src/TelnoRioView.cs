@@ -84,6 +84,8 @@ namespace TelnoRio
             if (_panel != null) {
                 _panel.Dispose ();
             }
+
+            base.Dispose ();
         }
 
         public TelnoRioView ()
