@@ -222,8 +222,9 @@ namespace TelnoRio
                     _panel.Cursor = System.Windows.Forms.Cursors.Default;
                 }
                     
-            } catch (Exception e) {
-                MsgBox.Show (e.Message, Msg.Error);
+            } catch (Exception) {
+                // OpenFile shows the failure and then leaves the recent-files list alone.
+                throw;
             }
         }
 
