@@ -29,7 +29,7 @@ namespace TelnoRio
         private bool autoSave = true;
 
         // if true. Drag and drop excel file into datagrid view
-        private bool bnableDragAndDrop = false;   
+        private bool enableDragAndDrop = false;   
         
         private string applicationType="Normal" ;
 
@@ -185,18 +185,14 @@ namespace TelnoRio
            set { autoSave = value; }
        }
 
-       /// <summary>
-       /// The getter and setter use the field bnableDragAndDrop, spelled as it stands; renaming it
-       /// would not change what the grid shows.
-       /// </summary>
        [Category("全局设置")]
        [DefaultValue(false)]
        [Description("只读模式下支持拖拽动作")]
        [DisplayName("支持拖拽动作")] 
        public bool EnableDragAndDrop
        {
-           get { return bnableDragAndDrop; }
-           set { bnableDragAndDrop = value; }
+           get { return enableDragAndDrop; }
+           set { enableDragAndDrop = value; }
        }
 
        [Category("全局设置")]

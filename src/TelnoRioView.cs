@@ -270,10 +270,10 @@ namespace TelnoRio
 
         private void tabbedWindow_Load (object sender, EventArgs e)
         {
-            RorderToolbar ();
+            ReorderToolbar ();
         }
 
-        private void RorderToolbar ()
+        private void ReorderToolbar ()
         {
             // Runs when the tabbed window loads, after UpdateDynamicMenus has placed the diagram
             // toolbar. It swaps the two strips only when exactly two are present; with any other
@@ -402,9 +402,9 @@ namespace TelnoRio
                 // An empty editor yields null. Otherwise the text is copied into a new
                 // TextEditorControl and that control's print document is returned.
                 if (!string.IsNullOrEmpty (textEditor.Text)) {
-                    TextEditorControl Area = new TextEditorControl ();
-                    Area.Document.TextContent = textEditor.Text;
-                    return Area.PrintDocument;
+                    TextEditorControl editorControl = new TextEditorControl ();
+                    editorControl.Document.TextContent = textEditor.Text;
+                    return editorControl.PrintDocument;
                 }
                 return null;
             }
