@@ -175,56 +175,50 @@ namespace TelnoRio
 
         private void openUml (string filename)
         {
-            try {
-                string lang = NClass.GUI.Settings.Default.UILanguage;
-                lang = "zh-CN";
-                UILanguage uiLang = UILanguage.CreateUILanguage (lang);
-                if (uiLang != null)
-                    Strings.Culture = uiLang.Culture;
+            string lang = NClass.GUI.Settings.Default.UILanguage;
+            lang = "zh-CN";
+            UILanguage uiLang = UILanguage.CreateUILanguage (lang);
+            if (uiLang != null)
+                Strings.Culture = uiLang.Culture;
 
-                // Later opens reuse the tabbed window and model explorer built by the first call
-                // and only swap in the opened project.
-                if (tabbedWindow == null) {
-                    tabbedWindow = new TabbedWindow ();
-                    tabbedWindow.Dock = System.Windows.Forms.DockStyle.Fill;
-                    tabbedWindow.DocumentManager = null;
-                    tabbedWindow.DocumentManager = docManager;
-                }
+            // Later opens reuse the tabbed window and model explorer built by the first call
+            // and only swap in the opened project.
+            if (tabbedWindow == null) {
+                tabbedWindow = new TabbedWindow ();
+                tabbedWindow.Dock = System.Windows.Forms.DockStyle.Fill;
+                tabbedWindow.DocumentManager = null;
+                tabbedWindow.DocumentManager = docManager;
+            }
 
-                project = Workspace.Default.OpenProject (filename);
-                Workspace.Default.ActiveProject = project;
+            project = Workspace.Default.OpenProject (filename);
+            Workspace.Default.ActiveProject = project;
 
-                if (modelExplorer == null) {
-                    modelExplorer = new ModelView ();
-                    modelExplorer.Workspace = Workspace.Default;
-                    modelExplorer.Workspace.AddProject (project);
-                }
+            if (modelExplorer == null) {
+                modelExplorer = new ModelView ();
+                modelExplorer.Workspace = Workspace.Default;
+                modelExplorer.Workspace.AddProject (project);
+            }
 
-                foreach (IProjectItem item in project.Items) {
-                    NClass.DiagramEditor.IDocument document = item as NClass.DiagramEditor.IDocument;
-                    if (document != null)
-                        docManager.AddOrActivate (document);
-                }
+            foreach (IProjectItem item in project.Items) {
+                NClass.DiagramEditor.IDocument document = item as NClass.DiagramEditor.IDocument;
+                if (document != null)
+                    docManager.AddOrActivate (document);
+            }
 
-                if (docManager.HasDocument)
-                    Workspace.Default.ActiveProject = docManager.ActiveDocument.Project;
+            if (docManager.HasDocument)
+                Workspace.Default.ActiveProject = docManager.ActiveDocument.Project;
 
 
-                if (!_panel.Controls.Contains(tabbedWindow)) {
+            if (!_panel.Controls.Contains(tabbedWindow)) {
 
-                    _panel.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+                _panel.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                    UpdateDynamicMenus ();
+                UpdateDynamicMenus ();
 
-                    _panel.Controls.Add (tabbedWindow);
-                    tabbedWindow.Load += new System.EventHandler (tabbedWindow_Load);
-                    tabbedWindow.Canvas.MouseDown += new System.Windows.Forms.MouseEventHandler (Canvas_MouseDown);
-                    _panel.Cursor = System.Windows.Forms.Cursors.Default;
-                }
-                    
-            } catch (Exception) {
-                // OpenFile shows the failure and then leaves the recent-files list alone.
-                throw;
+                _panel.Controls.Add (tabbedWindow);
+                tabbedWindow.Load += new System.EventHandler (tabbedWindow_Load);
+                tabbedWindow.Canvas.MouseDown += new System.Windows.Forms.MouseEventHandler (Canvas_MouseDown);
+                _panel.Cursor = System.Windows.Forms.Cursors.Default;
             }
         }
 
@@ -259,8 +253,7 @@ namespace TelnoRio
             if (diagram.SelectedShapeCount > 0) {
                 grid.PropertyGrid.SelectedObject = diagram.GetSelectedShapes ().First ();
             } else if (diagram.SelectedConnectionCount > 0) {
-                Connection c = diagram.GetSelectedConnections ().First (); 
-                grid.PropertyGrid.SelectedObject = c;
+                grid.PropertyGrid.SelectedObject = diagram.GetSelectedConnections ().First ();
             } else if (diagram.SelectedElementCount > 0) {
                 grid.PropertyGrid.SelectedObject = diagram.GetSelectedElements ().First ();
             } else {
@@ -427,8 +420,7 @@ namespace TelnoRio
                     UpdateInfo ();
                 };
             } catch (Exception ex) {
-                string s = ex.Message;
-                MsgBox.Show (s, Msg.Error);
+                MsgBox.Show (ex.Message, Msg.Error);
             }
         }
 
