@@ -1,4 +1,4 @@
-// The start: plays the host workbench's part and no more. It makes the stand-in workbench,
+// The example program plays the host workbench's part and no more. It makes the stand-in workbench,
 // registers the add-in's property pad, opens a TelnoRioView and builds the top menu and toolbar,
 // each item calling the add-in's own code.
 using System;

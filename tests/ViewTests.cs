@@ -16,7 +16,7 @@ using Xunit;
 
 namespace TelnoRio.Tests
 {
-    /// <summary>The diagram view's jobs, run from the example's menus.</summary>
+    /// <summary>The diagram view's features, run from the example's menus.</summary>
     public class ViewTests
     {
         static string TempPath()
